@@ -9,6 +9,20 @@ namespace TelreRix.Models.ECOSYS
         public string note { get; set; }
         public CompanyInfo data { get; set; }
     }
+    public class CompanyInfo
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }      // Tên
+    }
+
+    /// <summary>
+    /// Input form of CompanyInfo carrying Id as a string instead of an int.
+    /// </summary>
+    public class CompanyInput
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }      // Tên
+    }
     public class DMPhongBan
     {
         public int Id { get; set; }

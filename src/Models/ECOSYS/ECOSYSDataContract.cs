@@ -131,4 +131,19 @@ namespace TelreRix.Models.ECOSYS {
         public string note { get; set; }
         public List<DMTieuChiPhuInput> data { get; set; }
     }
+
+    public class DMTieuChiPhu {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>
+    /// One option (criterion) of a certificate; the forms match it by Name and print its texts.
+    /// </summary>
+    public class DMTieuChiPhuInput {
+        public string Name { get; set; }
+        public string TextOption1 { get; set; }
+        public string TextOption2 { get; set; }
+        public string TextOption3 { get; set; }
+    }
 }

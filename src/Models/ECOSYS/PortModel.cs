@@ -13,6 +13,12 @@ namespace TelreRix.Models.ECOSYS
         public List<CangBocHang> data { get; set; }
     }
 
+    public class CangBocHang
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }      // Tên
+    }
+
     public class CangBocHangInput
     {
         public string Name { get; set; }      // Tên
@@ -29,6 +35,12 @@ namespace TelreRix.Models.ECOSYS
         public int message { get; set; }
         public string note { get; set; }
         public List<CangDoHang> data { get; set; }
+    }
+
+    public class CangDoHang
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }      // Tên
     }
 
     public class CangDoHangInput

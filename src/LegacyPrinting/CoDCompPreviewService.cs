@@ -30,16 +30,17 @@ namespace TelreRix.LegacyPrinting
             }
 
             // Disposing the outcome closes and disposes the report after the dialog is gone,
-            // including when ShowDialog throws.
-            using (CoDCompReportBuilder.BuildOutcome outcome = CoDCompReportBuilder.Build(request))
+            // including when ShowDialog throws. A service error from the builder is a failed
+            // result too, as in the export.
+            try
             {
-                if (!outcome.Succeeded)
+                using (CoDCompReportBuilder.BuildOutcome outcome = CoDCompReportBuilder.Build(request))
                 {
-                    return CoDCompPrintResult.Fail(outcome.Error);
-                }
+                    if (!outcome.Succeeded)
+                    {
+                        return CoDCompPrintResult.Fail(outcome.Error);
+                    }
 
-                try
-                {
                     using (ReportPreviewForm form = new ReportPreviewForm(outcome.Document))
                     {
                         // A zero handle opens the dialog unowned; otherwise the native handle is
@@ -56,10 +57,10 @@ namespace TelreRix.LegacyPrinting
 
                     return CoDCompPrintResult.Ok(null);
                 }
-                catch (Exception ex)
-                {
-                    return CoDCompPrintResult.Fail("Không mở được Form xem trước Chứng từ thương mại: " + ex);
-                }
+            }
+            catch (Exception ex)
+            {
+                return CoDCompPrintResult.Fail("Không mở được Form xem trước Chứng từ thương mại: " + ex);
             }
         }
     }

@@ -19,14 +19,15 @@ namespace TelreRix.LegacyPrinting
             }
 
             // Dùng chung builder với PDF export để định dạng xem trước khớp kết quả in Giấy chứng nhận.
-            using (var outcome = GcnReportBuilder.Build(request))
+            // A service error from the builder is a failed result too, as in the export.
+            try
             {
-                if (!outcome.Succeeded)
+                using (var outcome = GcnReportBuilder.Build(request))
                 {
-                    return GcnPrintResult.Fail(outcome.Error);
-                }
-                try
-                {
+                    if (!outcome.Succeeded)
+                    {
+                        return GcnPrintResult.Fail(outcome.Error);
+                    }
                     using (var preview = new ReportPreviewForm(outcome.Document))
                     {
                         if (ownerHandle == IntPtr.Zero) preview.ShowDialog();
@@ -34,10 +35,10 @@ namespace TelreRix.LegacyPrinting
                     }
                     return GcnPrintResult.Ok(null);
                 }
-                catch (Exception ex)
-                {
-                    return GcnPrintResult.Fail("Không mở được Form xem trước Giấy chứng nhận: " + ex);
-                }
+            }
+            catch (Exception ex)
+            {
+                return GcnPrintResult.Fail("Không mở được Form xem trước Giấy chứng nhận: " + ex);
             }
         }
     }

@@ -14,6 +14,7 @@ namespace CrystalDecisions.Windows.Forms
             ReadOnly = true,
             ScrollBars = ScrollBars.Both,
             WordWrap = false,
+            TabStop = false,
             Dock = DockStyle.Fill
         };
         private object _reportSource;

@@ -3,7 +3,6 @@ namespace TelreRix.CertificateOriginAPI {
     /// <summary>
     /// SOAP header that carries the caller's token to every operation.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class AuthHeader {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
@@ -19,7 +18,6 @@ namespace TelreRix.CertificateOriginAPI {
     /// <summary>
     /// A C/O listed by GetAllByUserId.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class CO_ListGoodsCO {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]

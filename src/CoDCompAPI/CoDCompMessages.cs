@@ -3,7 +3,6 @@ namespace TelreRix.CoDCompAPI {
     /// <summary>
     /// SOAP header that carries the caller's token to every operation.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class AuthHeader {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
@@ -19,7 +18,6 @@ namespace TelreRix.CoDCompAPI {
     /// <summary>
     /// Outcome of an operation that changes data: the record's ID, or the Error text.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class StatusInfo {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
@@ -32,7 +30,6 @@ namespace TelreRix.CoDCompAPI {
     /// <summary>
     /// A commercial document; COId is the C/O it is attached to, 0 when none.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class CoDComp {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
@@ -78,7 +75,6 @@ namespace TelreRix.CoDCompAPI {
     /// <summary>
     /// A kind of commercial document.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class CommercialDocument {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]

@@ -3,7 +3,6 @@ namespace TelreRix.CompanyAPI {
     /// <summary>
     /// SOAP header that carries the caller's token to every operation.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class AuthHeader {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
@@ -19,7 +18,6 @@ namespace TelreRix.CompanyAPI {
     /// <summary>
     /// Outcome of an operation that changes data: the record's ID, or the Error text.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class StatusInfo {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
@@ -32,7 +30,6 @@ namespace TelreRix.CompanyAPI {
     /// <summary>
     /// The company a token belongs to.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class Company {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]

@@ -104,7 +104,7 @@ namespace TelreRix.LegacyPrinting
         /// <summary>
         /// Both SOAP clients resolve their .asmx endpoints under this base URL.
         /// </summary>
-        private const string ServiceBaseUrl = "http://coportal.example/desktopmodules/coportal/services/";
+        private static readonly string ServiceBaseUrl = System.Configuration.ConfigurationManager.AppSettings["CoDCompServiceBaseUrl"] ?? "http://coportal.example/desktopmodules/coportal/services/";
 
         private static BasicHttpBinding CreateBinding()
         {

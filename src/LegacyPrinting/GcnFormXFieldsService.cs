@@ -10,7 +10,7 @@ namespace TelreRix.LegacyPrinting
 {
     public sealed class GcnFormXFieldsService : IGcnFormXFieldsService
     {
-        private const string ServiceBaseUrl = "http://covcci.com.vn/desktopmodules/covcci/services/";
+        private static readonly string ServiceBaseUrl = System.Configuration.ConfigurationManager.AppSettings["GcnFormXServiceBaseUrl"] ?? "http://covcci.com.vn/desktopmodules/covcci/services/";
 
         public Task<GcnFormXFieldsResult> LoadAsync(GcnPrintRequest request)
         {

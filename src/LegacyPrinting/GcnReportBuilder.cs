@@ -20,7 +20,7 @@ namespace TelreRix.LegacyPrinting
     /// </summary>
     internal static class GcnReportBuilder
     {
-        private const string ServiceBaseUrl = "https://co-portal.example/desktopmodules/coportal/services/";
+        private static readonly string ServiceBaseUrl = System.Configuration.ConfigurationManager.AppSettings["GcnServiceBaseUrl"] ?? "https://co-portal.example/desktopmodules/coportal/services/";
 
         private static BasicHttpBinding CreateBinding()
         {

@@ -3,7 +3,6 @@ namespace TelreRix.ListGoodCOAPI {
     /// <summary>
     /// A goods line of a C/O; COID is the C/O it belongs to.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class ListGoodsCO {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]

@@ -3,7 +3,6 @@ namespace TelreRix.VoucherAPI {
     /// <summary>
     /// Outcome of an operation that changes data: the record's ID, or the Error text.
     /// </summary>
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public class StatusInfo {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]

@@ -8,14 +8,16 @@ set -euo pipefail
 dir="$HOME/.config/.mono/coportal-ca"
 mkdir -p "$dir" "$HOME/.config/.mono/httplistener"
 cd "$dir"
-if [ ! -f ca.crt ]; then
-  openssl req -quiet -x509 -newkey rsa:2048 -nodes -days 3650 -keyout ca.key -out ca.crt \
+# openssl's progress goes to a log, shown only when a step fails.
+quiet() { "$@" 2>> openssl.log || { cat openssl.log >&2; exit 1; }; }
+if [ ! -f server.pvk ]; then
+  quiet openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -keyout ca.key -out ca.crt \
     -subj "/CN=CO portal stand-in CA" -addext basicConstraints=critical,CA:TRUE
-  openssl req -quiet -newkey rsa:2048 -nodes -keyout server.key -out server.csr -subj "/CN=localhost"
+  quiet openssl req -newkey rsa:2048 -nodes -keyout server.key -out server.csr -subj "/CN=localhost"
   printf 'subjectAltName=DNS:localhost\nbasicConstraints=CA:FALSE\n' > server.ext
-  openssl x509 -req -in server.csr -CA ca.crt -CAkey ca.key -CAcreateserial -days 3650 \
+  quiet openssl x509 -req -in server.csr -CA ca.crt -CAkey ca.key -CAcreateserial -days 3650 \
     -extfile server.ext -out server.crt
-  openssl rsa -in server.key -outform PVK -pvk-none -out server.pvk
+  quiet openssl rsa -in server.key -outform PVK -pvk-none -out server.pvk
 fi
 cert-sync --user ca.crt > /dev/null
 for port in "$@"; do

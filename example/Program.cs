@@ -24,35 +24,28 @@ namespace TelreRix.Example
             switch (args.Length > 0 ? args[0] + " " + args.Length : string.Empty)
             {
                 case "gcn-pdf 4":
-                    GcnPrintResult gcnPdf = new GcnPrintService().ExportAsync(Gcn(args), args[3]).Result;
-                    return Print(gcnPdf.Succeeded, gcnPdf.FilePath, gcnPdf.Error);
+                    return Print(new GcnPrintService().ExportAsync(Gcn(args), args[3]).Result);
                 case "gcn-preview 3":
-                    GcnPrintResult gcnPreview = new GcnPreviewService().ShowPreview(Gcn(args), IntPtr.Zero);
-                    return Print(gcnPreview.Succeeded, gcnPreview.FilePath, gcnPreview.Error);
+                    return Print(new GcnPreviewService().ShowPreview(Gcn(args), IntPtr.Zero));
                 case "formx 3":
                     GcnFormXFieldsResult loaded = new GcnFormXFieldsService().LoadAsync(Gcn(args)).Result;
                     if (!loaded.Succeeded)
                     {
-                        return Print(false, null, loaded.Error);
+                        return Print(GcnPrintResult.Fail(loaded.Error));
                     }
                     foreach (var property in typeof(GcnFormXFields).GetProperties())
                     {
                         Console.WriteLine(property.Name + ": " + property.GetValue(loaded.Fields));
                     }
-                    GcnPrintResult formX = new GcnFormXPreviewService().ShowPreview(loaded.Fields, IntPtr.Zero);
-                    return Print(formX.Succeeded, formX.FilePath, formX.Error);
+                    return Print(new GcnFormXPreviewService().ShowPreview(loaded.Fields, IntPtr.Zero));
                 case "cod-pdf 4":
-                    CoDCompPrintResult codPdf = new CoDCompPrintService().ExportAsync(CoD(args), args[3]).Result;
-                    return Print(codPdf.Succeeded, codPdf.FilePath, codPdf.Error);
+                    return Print(new CoDCompPrintService().ExportAsync(CoD(args), args[3]).Result);
                 case "cod-preview 3":
-                    CoDCompPrintResult codPreview = new CoDCompPreviewService().ShowPreview(CoD(args), IntPtr.Zero);
-                    return Print(codPreview.Succeeded, codPreview.FilePath, codPreview.Error);
+                    return Print(new CoDCompPreviewService().ShowPreview(CoD(args), IntPtr.Zero));
                 case "draft-pdf 3":
-                    EcosysDraftPrintResult draftPdf = new EcosysDraftPrintService().ExportAsync(Draft(args[1]), args[2]).Result;
-                    return Print(draftPdf.Succeeded, draftPdf.FilePath, draftPdf.Error);
+                    return Print(new EcosysDraftPrintService().ExportAsync(Draft(args[1]), args[2]).Result);
                 case "draft-preview 2":
-                    EcosysDraftPrintResult draftPreview = new EcosysDraftPreviewService().ShowPreview(Draft(args[1]), IntPtr.Zero);
-                    return Print(draftPreview.Succeeded, draftPreview.FilePath, draftPreview.Error);
+                    return Print(new EcosysDraftPreviewService().ShowPreview(Draft(args[1]), IntPtr.Zero));
                 default:
                     Console.Error.WriteLine(Usage);
                     return 2;
@@ -77,12 +70,12 @@ namespace TelreRix.Example
             }
         }
 
-        private static int Print(bool succeeded, string filePath, string error)
+        private static int Print<TResult>(PrintResult<TResult> result) where TResult : PrintResult<TResult>, new()
         {
-            Console.WriteLine("Succeeded: " + succeeded);
-            Console.WriteLine("FilePath: " + filePath);
-            Console.WriteLine("Error: " + error);
-            return succeeded ? 0 : 1;
+            Console.WriteLine("Succeeded: " + result.Succeeded);
+            Console.WriteLine("FilePath: " + result.FilePath);
+            Console.WriteLine("Error: " + result.Error);
+            return result.Succeeded ? 0 : 1;
         }
     }
 }

@@ -16,14 +16,9 @@ namespace TelreRix.Tests
             return new CoDCompPrintRequest { CoDCompId = id, Token = PortalFixture.Token };
         }
 
-        private static async Task<List<string>> Export(int id)
+        private static Task<List<string>> Export(int id)
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            CoDCompPrintResult result = await new CoDCompPrintService().ExportAsync(Request(id), path);
-            Assert.True(result.Succeeded, result.Error);
-            List<string> lines = PdfText.Lines(path);
-            File.Delete(path);
-            return lines;
+            return PdfText.Export(path => new CoDCompPrintService().ExportAsync(Request(id), path));
         }
 
         [Fact]

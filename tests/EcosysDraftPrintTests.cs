@@ -52,15 +52,9 @@ namespace TelreRix.Tests
             };
         }
 
-        internal static async Task<List<string>> Export(EcosysDraftPrintRequest request)
+        private static Task<List<string>> Export(EcosysDraftPrintRequest request)
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            EcosysDraftPrintResult result = await new EcosysDraftPrintService().ExportAsync(request, path);
-            Assert.True(result.Succeeded, result.Error);
-            Assert.Equal(path, result.FilePath);
-            List<string> lines = PdfText.Lines(path);
-            File.Delete(path);
-            return lines;
+            return PdfText.Export(path => new EcosysDraftPrintService().ExportAsync(request, path));
         }
 
         [Fact]

@@ -42,13 +42,8 @@ namespace TelreRix.Tests
         [Fact]
         public async Task Export_ReissuedCertificate_PrintsVouchersGoodsImporterCompanyAndDocuments()
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+            List<string> lines = await PdfText.Export(path => new GcnPrintService().ExportAsync(Request(1001), path));
 
-            GcnPrintResult result = await new GcnPrintService().ExportAsync(Request(1001), path);
-
-            Assert.True(result.Succeeded, result.Error);
-            List<string> lines = PdfText.Lines(path);
-            File.Delete(path);
             Assert.Equal("CONew.rpt", lines[0]);
             AssertCertificate1001(lines);
         }

@@ -45,6 +45,26 @@ namespace TelreRix.Tests
         }
 
         [Fact]
+        public void OptionBoxesAndTexts_ShowAsInThePdf()
+        {
+            List<string> eur1 = Shown(EcosysDraftPrintTests.Request("Form EUR.1", EcosysDraftPrintTests.Option("Exhibition")));
+            List<string> formS = Shown(EcosysDraftPrintTests.Request("Form S", EcosysDraftPrintTests.Option("Exhibition"), EcosysDraftPrintTests.FormDRequest().Options[0]));
+            List<string> cptpp = Shown(EcosysDraftPrintTests.Request("Form CPTPP", EcosysDraftPrintTests.Option("Certified True Copy")));
+
+            Assert.Contains("Exhibition: √   Exhibition", eur1);
+            Assert.Contains("DeMinimis: ☐   De Minimis", eur1);
+            EcosysDraftPrintTests.AssertInOrder(formS, "TCI: SG-778,", "03/12/2026, SINGAPORE", "EXH: EXPO SG,", "10/11/2026");
+            Assert.Contains("CertifiedTrueCopy: √   Certified True Copy", cptpp);
+        }
+
+        private static List<string> Shown(EcosysDraftPrintRequest request)
+        {
+            Tuple<EcosysDraftPrintResult, List<string>> shown = PreviewWindow.Show(() => new EcosysDraftPreviewService().ShowPreview(request, IntPtr.Zero));
+            Assert.True(shown.Item1.Succeeded, shown.Item1.Error);
+            return shown.Item2;
+        }
+
+        [Fact]
         public void Eur1Variant_PrintsTheCertificateNumberAndGoodsRows()
         {
             CertificateOrigin info = new CertificateOrigin
@@ -75,6 +95,7 @@ namespace TelreRix.Tests
             Assert.Equal("ECOSYSFormEUR1_1.rpt", lines[0]);
             Assert.Contains("NumberCO: VN-EU 26/01/00123", lines);
             Assert.Contains("PortOfLoading: Cát Lái", lines);
+            Assert.Contains("DeMinimis: ☐   De Minimis", lines);
             EcosysDraftPrintTests.AssertInOrder(lines, "[ECOSYSListGoodsCO 1]", "GoodsDescription: Áo sơ mi nam cotton", "QuantityUnitName: 512.5 KGM", "2,400 PCE", "19,200 EUR");
         }
     }

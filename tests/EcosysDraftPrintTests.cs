@@ -52,6 +52,21 @@ namespace TelreRix.Tests
             };
         }
 
+        /// <summary>The Form D request under another form name, with a manufacturer and these options.</summary>
+        internal static EcosysDraftPrintRequest Request(string formName, params EcosysPrintOption[] options)
+        {
+            EcosysDraftPrintRequest request = FormDRequest();
+            request.FormName = formName;
+            request.Manufacturer = new EcosysPrintParty { Name = "NHÀ MÁY CÀ PHÊ BUÔN MA THUỘT", AddressLine1 = "Km 7", AddressLine2 = "Đắk Lắk" };
+            request.Options = new List<EcosysPrintOption>(options);
+            return request;
+        }
+
+        internal static EcosysPrintOption Option(string name)
+        {
+            return new EcosysPrintOption { Name = name, TextOption1 = "EXPO SG", TextOption2 = "10/11/2026" };
+        }
+
         private static Task<List<string>> Export(EcosysDraftPrintRequest request)
         {
             return PdfText.Export(path => new EcosysDraftPrintService().ExportAsync(request, path));
@@ -138,6 +153,36 @@ namespace TelreRix.Tests
             // Form B puts the TCI block after the last row's packages; its country is upper-cased.
             AssertInOrder(lines, "[ECOSYSListGoodsCO 1]", "QuantityUnitName: 1,300.00 KGM", "1,234.50 KGM", "2,500.00 USD");
             AssertInOrder(lines, "[ECOSYSListGoodsCO 2]", "PackageQuantityUnitName: TCI: SG-778,", "03/12/2026, SINGAPORE", "Hàng mới 100%");
+        }
+
+        [Fact]
+        public async Task FormEur1_OneOption_TicksItAndPrintsTheOtherBoxesEmpty()
+        {
+            List<string> lines = await Export(Request("Form EUR.1", Option("Exhibition")));
+
+            Assert.Equal("ECOSYSFormEUR1.rpt", lines[0]);
+            Assert.Contains("Exhibition: √   Exhibition", lines);
+            Assert.Contains("ThirdCountryInvoicing: ☐   Third-Country Invoicing", lines);
+            Assert.Contains("IssuedRetroactively: ☐   Issued Retroactively", lines);
+        }
+
+        [Fact]
+        public async Task FormS_ExhibitionListedBeforeTci_PrintsBothTexts()
+        {
+            List<string> lines = await Export(Request("Form S", Option("Exhibition"), FormDRequest().Options[0]));
+
+            Assert.Equal("ECOSYSFormS.rpt", lines[0]);
+            AssertInOrder(lines, "[ECOSYSListGoodsCO 2]", "TCI: SG-778,", "03/12/2026, SINGAPORE", "EXH: EXPO SG,", "10/11/2026", "Hàng mới 100%");
+        }
+
+        [Fact]
+        public async Task FormCptpp_CertifiedTrueCopyOption_TicksItsBox()
+        {
+            List<string> lines = await Export(Request("Form CPTPP", Option("Certified True Copy")));
+
+            Assert.Equal("ECOSYSFormCPTPP.rpt", lines[0]);
+            Assert.Contains("CertifiedTrueCopy: √   Certified True Copy", lines);
+            Assert.Contains("ThirdPartyInvoicing: ☐   Third Party Invoicing", lines);
         }
 
         [Fact]

@@ -47,6 +47,15 @@ namespace TelreRix.Tests
         }
 
         [Fact]
+        public async Task Load_ThanhHoaGroup_DatesTheFormInThanhHoa()
+        {
+            GcnFormXFields fields = await Load(1003);
+
+            Assert.StartsWith("VIETNAM CHAMBER OF COMMERCE AND INDUSTRY\r\nTHANH HOA BRANCH \r\n(C/O DIVISION IN THANH HOA)", fields.TextGroupName);
+            Assert.Equal("THANH HOA, " + DateTime.Now.ToString("MMMM dd, yyyy").ToUpper(), fields.Text10);
+        }
+
+        [Fact]
         public async Task Load_BadRequestsOrUnknownCertificate_Fail()
         {
             GcnFormXFieldsService service = new GcnFormXFieldsService();

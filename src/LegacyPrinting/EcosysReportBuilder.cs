@@ -58,7 +58,7 @@ namespace TelreRix.LegacyPrinting
                 cryRpt.SetParameterValue("Market", info.Market.Name.ToUpper());
                 cryRpt.SetParameterValue("VesselNameAircraft", info.VesselNameAircraft);
                 // Convert.ToDateTime throws on a value it cannot parse as a date. Inside this try
-                // block, that shows the message box, and the report is left partly filled.
+                // block, that shows the message box and the error is rethrown.
                 cryRpt.SetParameterValue("DepartureDate", Convert.ToDateTime(info.DepartureDate).ToString("dd/MM/yyyy"));
                 // Every checkbox parameter is first set to an empty box. A parameter the report
                 // defines but that never receives a value would make the report prompt for it or
@@ -109,10 +109,11 @@ namespace TelreRix.LegacyPrinting
             }
             catch (Exception ex)
             {
-                // This is the only builder that catches errors. The others let exceptions reach
-                // the caller. The message is shown with an error icon and nothing is rethrown, so
-                // the caller cannot tell the preview failed.
+                // This is the only builder that catches errors. The message is shown with an
+                // error icon, then the error is rethrown so the caller, as with the other
+                // builders, does not show a half-filled report.
                 MessageBox.Show("Lỗi khi dựng Form xem trước: " + ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                throw;
             }
         }
 
@@ -341,8 +342,8 @@ namespace TelreRix.LegacyPrinting
         }
 
         /// <summary>
-        /// Shared by both EUR.1 templates. Unlike the other forms, it sets no empty-box defaults,
-        /// so the option parameters get values only for the options present.
+        /// Shared by both EUR.1 templates. Every option parameter gets its empty box first, and
+        /// the options present tick theirs.
         /// </summary>
         private static void SetEUR1Parameters(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
@@ -358,7 +359,13 @@ namespace TelreRix.LegacyPrinting
             cryRpt.SetParameterValue("PortOfLoading", info.PortOfLoading.Name);
             cryRpt.SetParameterValue("TransportMethod", info.TransportMethod.Name);
             cryRpt.SetParameterValue("Remarks", info.Remarks);
-            // With no options, the method returns before any checkbox parameter is set.
+            cryRpt.SetParameterValue("ThirdCountryInvoicing", "☐   Third-Country Invoicing");
+            cryRpt.SetParameterValue("Exhibition", "☐   Exhibition");
+            cryRpt.SetParameterValue("Accumulation", "☐   Accumulation");
+            cryRpt.SetParameterValue("Back-to-BackCO", "☐   Back-to-Back CO");
+            cryRpt.SetParameterValue("PartialCumulation", "☐   Partial Cumulation");
+            cryRpt.SetParameterValue("DeMinimis", "☐   De Minimis");
+            cryRpt.SetParameterValue("IssuedRetroactively", "☐   Issued Retroactively");
             if (info.Options == null || info.Options.Count <= 0) return;
             foreach (Models.ECOSYS.DMTieuChiPhuInput option in info.Options)
             {
@@ -616,7 +623,6 @@ namespace TelreRix.LegacyPrinting
             cryRpt.SetParameterValue("VesselNameAircraft", info.VesselNameAircraft);
             cryRpt.SetParameterValue("DepartureDate", Convert.ToDateTime(info.DepartureDate).ToString("dd/MM/yyyy"));
             cryRpt.SetParameterValue("ThirdPartyInvoicing", "☐   Third Party Invoicing");
-            // Certified True Copy is only ever shown as an empty box on CPTPP. No option ticks it.
             cryRpt.SetParameterValue("CertifiedTrueCopy", "☐   Certified True Copy");
             if (info.Options != null && info.Options.Count > 0)
             {
@@ -627,6 +633,10 @@ namespace TelreRix.LegacyPrinting
                         // The parameter named ThirdPartyInvoicing is ticked with the text
                         // "Non-Party Invoicing".
                         cryRpt.SetParameterValue("ThirdPartyInvoicing", "√   " + option2.Name);
+                    }
+                    else if (option2.Name == "Certified True Copy")
+                    {
+                        cryRpt.SetParameterValue("CertifiedTrueCopy", "√   " + option2.Name);
                     }
                 }
             }
@@ -2203,10 +2213,9 @@ namespace TelreRix.LegacyPrinting
                             text2 = item2.Name;
                         }
                     }
-                    // This assigns rather than appends. If Exhibition or Back-to-Back CO is listed
-                    // before Third-Country Invoicing, its text is replaced; listed after, it is
-                    // appended. The final text therefore depends on the order of the options.
-                    text = "TCI: " + item.TextOption1 + ", \r\n" + item.TextOption2 + ", " + text2.ToUpper();
+                    // TCI goes first, before any EXH or BCO text already listed, whatever the
+                    // order of the options.
+                    text = "TCI: " + item.TextOption1 + ", \r\n" + item.TextOption2 + ", " + text2.ToUpper() + text;
                 }
                 else if (item.Name == "Exhibition")
                 {

@@ -145,7 +145,7 @@ namespace TelreRix.LegacyPrinting
                     groupName = "VIETNAM CHAMBER OF COMMERCE AND INDUSTRY\r\nTHANH HOA BRANCH\r\n(C/O DIVISION IN NINH BINH)\r\nADD: DINH TAT MIEN STREET - ROAD 10 DONG THANH WARD - NINH BINH CITY - NINH BINH PROVINCE\r\nTEL: 02293891439";
                     break;
                 case 25:
-                    locationGroup = "Ninh Binh";
+                    locationGroup = "Thanh Hoa";
                     groupName = "VIETNAM CHAMBER OF COMMERCE AND INDUSTRY\r\nTHANH HOA BRANCH \r\n(C/O DIVISION IN THANH HOA)\r\nAdd: No.91 NGUYEN CHI THANH-DONG THO WARD – THANH HOA CITY\r\nTEL: 84.237.3754640      FAX:84.237.3754641\r\n";
                     break;
                 case 15:

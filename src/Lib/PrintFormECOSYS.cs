@@ -136,10 +136,10 @@ namespace TelreRix.Lib
             }
             catch (Exception ex)
             {
-                // Errors are shown in a message box and swallowed, so the caller gets no exception
-                // and cannot tell that no PDF was written. The other Load methods have no catch
-                // and let exceptions reach the caller.
+                // Errors are shown in a message box and rethrown, so the caller, as with the other
+                // Load methods, which have no catch, learns that no PDF was written.
                 MessageBox.Show("Lỗi khi xuất PDF: " + ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
         /// <summary>
@@ -413,6 +413,13 @@ namespace TelreRix.Lib
             // Remarks are passed separately here because this builder does not append them to the
             // last row.
             cryRpt.SetParameterValue("Remarks", info.Remarks);
+            cryRpt.SetParameterValue("ThirdCountryInvoicing", "☐   Third-Country Invoicing");
+            cryRpt.SetParameterValue("Exhibition", "☐   Exhibition");
+            cryRpt.SetParameterValue("Accumulation", "☐   Accumulation");
+            cryRpt.SetParameterValue("Back-to-BackCO", "☐   Back-to-Back CO");
+            cryRpt.SetParameterValue("PartialCumulation", "☐   Partial Cumulation");
+            cryRpt.SetParameterValue("DeMinimis", "☐   De Minimis");
+            cryRpt.SetParameterValue("IssuedRetroactively", "☐   Issued Retroactively");
 
             if (info.Options != null && info.Options.Count > 0)
             {
@@ -491,6 +498,13 @@ namespace TelreRix.Lib
 			cryRpt.SetParameterValue("PortOfLoading", info.PortOfLoading.Name);
 			cryRpt.SetParameterValue("TransportMethod", info.TransportMethod.Name);
 			cryRpt.SetParameterValue("Remarks", info.Remarks);
+			cryRpt.SetParameterValue("ThirdCountryInvoicing", "☐   Third-Country Invoicing");
+			cryRpt.SetParameterValue("Exhibition", "☐   Exhibition");
+			cryRpt.SetParameterValue("Accumulation", "☐   Accumulation");
+			cryRpt.SetParameterValue("Back-to-BackCO", "☐   Back-to-Back CO");
+			cryRpt.SetParameterValue("PartialCumulation", "☐   Partial Cumulation");
+			cryRpt.SetParameterValue("DeMinimis", "☐   De Minimis");
+			cryRpt.SetParameterValue("IssuedRetroactively", "☐   Issued Retroactively");
 
 			if (info.Options != null && info.Options.Count > 0)
 			{
@@ -566,6 +580,13 @@ namespace TelreRix.Lib
             cryRpt.SetParameterValue("PortOfLoading", info.PortOfLoading.Name);
             cryRpt.SetParameterValue("TransportMethod", info.TransportMethod.Name);
             cryRpt.SetParameterValue("Remarks", info.Remarks);
+            cryRpt.SetParameterValue("ThirdCountryInvoicing", "☐   Third-Country Invoicing");
+            cryRpt.SetParameterValue("Exhibition", "☐   Exhibition");
+            cryRpt.SetParameterValue("Accumulation", "☐   Accumulation");
+            cryRpt.SetParameterValue("Back-to-BackCO", "☐   Back-to-Back CO");
+            cryRpt.SetParameterValue("PartialCumulation", "☐   Partial Cumulation");
+            cryRpt.SetParameterValue("DeMinimis", "☐   De Minimis");
+            cryRpt.SetParameterValue("IssuedRetroactively", "☐   Issued Retroactively");
 
             if (info.Options != null && info.Options.Count > 0)
             {
@@ -957,6 +978,10 @@ namespace TelreRix.Lib
                     if (item.Name == "Non-Party Invoicing")
                     {
                         cryRpt.SetParameterValue("ThirdPartyInvoicing", "√   " + item.Name);
+                    }
+                    if (item.Name == "Certified True Copy")
+                    {
+                        cryRpt.SetParameterValue("CertifiedTrueCopy", "√   " + item.Name);
                     }
                 }
             }
@@ -2983,8 +3008,8 @@ namespace TelreRix.Lib
                         }
                     }
                     // A line break follows TextOption1 and the country is upper-cased, as in
-                    // GetTieuChiFormB.
-                    tieuchi = "TCI: " + item.TextOption1 + ", \r\n" + item.TextOption2 + ", " + nuocIn.ToUpper();
+                    // GetTieuChiFormB. TCI goes before any EXH or BCO text already listed.
+                    tieuchi = "TCI: " + item.TextOption1 + ", \r\n" + item.TextOption2 + ", " + nuocIn.ToUpper() + tieuchi;
                 }
                 else if (item.Name == "Exhibition")
                 {

@@ -27,8 +27,9 @@ namespace TelreRix.LegacyPrinting
                 return System.Threading.Tasks.Task.FromResult(invalid);
             }
 
-            // Every path through the thread body calls SetResult, so the returned task always
-            // completes and never faults.
+            // Every path through the thread body sets the result, so the returned task always
+            // completes and never faults. The catch only tries: under Mono, an exit aborts the
+            // thread even after its result is set.
             TaskCompletionSource<CoDCompPrintResult> tcs = new TaskCompletionSource<CoDCompPrintResult>();
 
             Thread thread = new Thread(delegate ()
@@ -39,7 +40,7 @@ namespace TelreRix.LegacyPrinting
                 }
                 catch (Exception ex)
                 {
-                    tcs.SetResult(CoDCompPrintResult.Fail("Không tạo được PDF Chứng từ thương mại: " + ex));
+                    tcs.TrySetResult(CoDCompPrintResult.Fail("Không tạo được PDF Chứng từ thương mại: " + ex));
                 }
             });
 

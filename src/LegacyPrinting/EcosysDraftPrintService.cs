@@ -39,7 +39,7 @@ namespace TelreRix.LegacyPrinting
                 }
                 catch (Exception ex)
                 {
-                    tcs.SetResult(EcosysDraftPrintResult.Fail("Không tạo được Form nháp: " + ex));
+                    tcs.TrySetResult(EcosysDraftPrintResult.Fail("Không tạo được Form nháp: " + ex));
                 }
             });
 

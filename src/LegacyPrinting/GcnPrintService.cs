@@ -30,7 +30,7 @@ namespace TelreRix.LegacyPrinting
                 }
                 catch (Exception ex)
                 {
-                    tcs.SetResult(GcnPrintResult.Fail("Không tạo được PDF Giấy chứng nhận: " + ex));
+                    tcs.TrySetResult(GcnPrintResult.Fail("Không tạo được PDF Giấy chứng nhận: " + ex));
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);

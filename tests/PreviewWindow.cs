@@ -13,6 +13,9 @@ namespace TelreRix.Tests
     /// </summary>
     internal static class PreviewWindow
     {
+        /// <summary>One preview window at a time: Mono's WinForms can miss a window opened beside another thread's.</summary>
+        private static readonly object OneAtATime = new object();
+
         /// <summary>Returns the call's result and the window's lines, or null lines when no window opened.</summary>
         internal static Tuple<T, List<string>> Show<T>(Func<T> showPreview)
         {
@@ -46,8 +49,11 @@ namespace TelreRix.Tests
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "The preview did not return.");
+            lock (OneAtATime)
+            {
+                thread.Start();
+                Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "The preview did not return.");
+            }
             Assert.Null(error);
             return Tuple.Create(result, lines);
         }

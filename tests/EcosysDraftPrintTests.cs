@@ -111,17 +111,12 @@ namespace TelreRix.Tests
         [Fact]
         public async Task FormRcep_NamesCountriesThroughTheCacheAndPrintsTpiInRemarks()
         {
-            EcosysDraftPrintRequest request = FormDRequest();
+            EcosysDraftPrintRequest request = Request("Form RCEP",
+                new EcosysPrintOption { Name = "Third-party invoicing", TextOption1 = "JP-55", TextOption2 = "04/12/2026", TextOption3 = "392", CountryName = "Japan" });
             request.FormId = 20;
-            request.FormName = "Form RCEP";
-            request.Manufacturer = new EcosysPrintParty { Name = "NHÀ MÁY CÀ PHÊ BUÔN MA THUỘT", AddressLine1 = "Km 7", AddressLine2 = "Đắk Lắk" };
             request.Items[0].CountryOfOriginId = "704";
             request.Items[0].CountryName = "Việt Nam";
             request.Items[1].CountryOfOriginId = "704";
-            request.Options = new List<EcosysPrintOption>
-            {
-                new EcosysPrintOption { Name = "Third-party invoicing", TextOption1 = "JP-55", TextOption2 = "04/12/2026", TextOption3 = "392", CountryName = "Japan" }
-            };
 
             List<string> lines = await Export(request);
 

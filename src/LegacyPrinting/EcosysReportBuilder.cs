@@ -31,10 +31,10 @@ namespace TelreRix.LegacyPrinting
                 Report.Comis comis = new Report.Comis();
                 // The criterion text comes first and the remarks follow after a line break.
                 // GetAllListGoodD appends the result only to the last goods line.
-                string text = GetTieuChiFormD(info.Options) + "\r\n" + info.Remarks;
+                string tieuchi = GetTieuChiFormD(info.Options) + "\r\n" + info.Remarks;
                 // CheckShowOnCo is converted to int, and FOB values are printed only when it
                 // equals 1. Any other value leaves FOBValue unset.
-                DataTable allListGoodD = GetAllListGoodD(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+                DataTable allListGoodD = GetAllListGoodD(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
                 // The table must be renamed to ECOSYSListGoodsCO before Merge. Merge matches
                 // tables by name, so under its original name "ListGoodsCO" the rows would go to a
                 // different table instead of the one the report reads.
@@ -125,15 +125,15 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodD(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 // The test parses PackageQuantity with the current culture, while the printed
                 // value is parsed with en-US. Zero or negative quantities print nothing. A null
                 // value converts to 0.
@@ -141,18 +141,18 @@ namespace TelreRix.LegacyPrinting
                 {
                     // "#,##0.##" groups thousands and keeps at most two decimals with no trailing
                     // zeros. For example, 1234.5 prints as "1,234.5" and 2 prints as "2".
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
 
                 // Comparing the counter with list.Count identifies the last line, so the criterion
                 // text is added once, after all goods.
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
                 dataRow["OriginCriterion"] = item.OriginCriterion;
                 dataRow["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
@@ -187,25 +187,25 @@ namespace TelreRix.LegacyPrinting
                 // QuantityUnitName is reused as a combined cell: gross weight, quantity, then FOB,
                 // each followed by "\r\n". For example, 10 KGM and 5 PCE with FOB 100 USD gives
                 // "10 KGM\r\n5 PCE\r\n100 USD\r\n".
-                string text2 = "";
+                string strNW = "";
                 // The cell is never null here because every path above sets GrossWeight, so
                 // ToString() cannot fail.
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -221,33 +221,33 @@ namespace TelreRix.LegacyPrinting
         {
             // The market list is loaded before the empty check, so it is fetched even when there
             // are no options.
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Third-Country Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
                         // The loop does not stop at the first match, so if several markets share
                         // an id, the last one's name is used.
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
 
-                    text = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         /// <summary>
@@ -288,12 +288,12 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodEUR1(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
                 dataRow["GoodsDescription"] = item.GoodsDescription;
@@ -322,20 +322,20 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text = text + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text = text + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
-                dataRow["QuantityUnitName"] = text;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
             return goodsTable;
@@ -415,27 +415,27 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodE(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
 
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -464,23 +464,23 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -489,31 +489,31 @@ namespace TelreRix.LegacyPrinting
 
         private static string GetTieuChiFormE(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Third-Country Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
 
-                    text = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormE(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
@@ -521,8 +521,8 @@ namespace TelreRix.LegacyPrinting
             Report.Comis comis = new Report.Comis();
             // The criterion is always followed by "\r\n", so with no TCI the remarks start on a
             // new line under the last description.
-            string text = GetTieuChiFormE(info.Options) + "\r\n" + info.Remarks;
-            DataTable allListGoodE = GetAllListGoodE(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            string tieuchi = GetTieuChiFormE(info.Options) + "\r\n" + info.Remarks;
+            DataTable allListGoodE = GetAllListGoodE(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodE.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodE);
             cryRpt.Load(ReportPath("ECOSYSFormE.rpt"));
@@ -545,25 +545,25 @@ namespace TelreRix.LegacyPrinting
             cryRpt.SetParameterValue("TransportMethod", info.TransportMethod.Name);
             if (info.Options != null && info.Options.Count > 0)
             {
-                foreach (Models.ECOSYS.DMTieuChiPhuInput option2 in info.Options)
+                foreach (Models.ECOSYS.DMTieuChiPhuInput option in info.Options)
                 {
-                    if (option2.Name == "Third-Country Invoicing")
+                    if (option.Name == "Third-Country Invoicing")
                     {
                         // The printed text is the option name, so once ticked the label changes
                         // from "Third Party" to "Third-Country".
-                        cryRpt.SetParameterValue("ThirdPartyInvoicing", "√   " + option2.Name);
+                        cryRpt.SetParameterValue("ThirdPartyInvoicing", "√   " + option.Name);
                     }
-                    else if (option2.Name == "Exhibition")
+                    else if (option.Name == "Exhibition")
                     {
-                        cryRpt.SetParameterValue("Exhibition", "√   " + option2.Name);
+                        cryRpt.SetParameterValue("Exhibition", "√   " + option.Name);
                     }
-                    else if (option2.Name == "Movement Certificate")
+                    else if (option.Name == "Movement Certificate")
                     {
-                        cryRpt.SetParameterValue("MovementCertificate", "√   " + option2.Name);
+                        cryRpt.SetParameterValue("MovementCertificate", "√   " + option.Name);
                     }
-                    else if (option2.Name == "Issued Retroactively")
+                    else if (option.Name == "Issued Retroactively")
                     {
-                        cryRpt.SetParameterValue("IssuedRetroactively", "√   " + option2.Name);
+                        cryRpt.SetParameterValue("IssuedRetroactively", "√   " + option.Name);
                     }
                 }
             }
@@ -574,38 +574,38 @@ namespace TelreRix.LegacyPrinting
         /// </summary>
         private static string GetTieuChiFormCPTPP(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Non-Party Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
-                    text = "NON - PARTY INVOICING: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "NON - PARTY INVOICING: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormCPTPP(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormCPTPP(info.Options) + "\r\n" + info.Remarks;
+            string tieuchi = GetTieuChiFormCPTPP(info.Options) + "\r\n" + info.Remarks;
             // CPTPP reuses the Form E goods builder, so its lines have the same layout as Form E.
-            DataTable allListGoodE = GetAllListGoodE(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            DataTable allListGoodE = GetAllListGoodE(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodE.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodE);
             cryRpt.Load(ReportPath("ECOSYSFormCPTPP.rpt"));
@@ -626,17 +626,17 @@ namespace TelreRix.LegacyPrinting
             cryRpt.SetParameterValue("CertifiedTrueCopy", "☐   Certified True Copy");
             if (info.Options != null && info.Options.Count > 0)
             {
-                foreach (Models.ECOSYS.DMTieuChiPhuInput option2 in info.Options)
+                foreach (Models.ECOSYS.DMTieuChiPhuInput option in info.Options)
                 {
-                    if (option2.Name == "Non-Party Invoicing")
+                    if (option.Name == "Non-Party Invoicing")
                     {
                         // The parameter named ThirdPartyInvoicing is ticked with the text
                         // "Non-Party Invoicing".
-                        cryRpt.SetParameterValue("ThirdPartyInvoicing", "√   " + option2.Name);
+                        cryRpt.SetParameterValue("ThirdPartyInvoicing", "√   " + option.Name);
                     }
-                    else if (option2.Name == "Certified True Copy")
+                    else if (option.Name == "Certified True Copy")
                     {
-                        cryRpt.SetParameterValue("CertifiedTrueCopy", "√   " + option2.Name);
+                        cryRpt.SetParameterValue("CertifiedTrueCopy", "√   " + option.Name);
                     }
                 }
             }
@@ -645,26 +645,26 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodAANZ(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -693,23 +693,23 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -726,8 +726,8 @@ namespace TelreRix.LegacyPrinting
         public static void BuildFormAANZ(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormAANZ(info.Options) + "\r\n" + info.Remarks;
-            DataTable allListGoodAANZ = GetAllListGoodAANZ(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            string tieuchi = GetTieuChiFormAANZ(info.Options) + "\r\n" + info.Remarks;
+            DataTable allListGoodAANZ = GetAllListGoodAANZ(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodAANZ.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodAANZ);
             cryRpt.Load(ReportPath("ECOSYSFormAANZ.rpt"));
@@ -784,27 +784,27 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodAK(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
 
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -832,23 +832,23 @@ namespace TelreRix.LegacyPrinting
                     dataRow["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 goodsTable.Rows.Add(dataRow);
             }
@@ -858,38 +858,38 @@ namespace TelreRix.LegacyPrinting
 
         private static string GetTieuChiFormAK(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Third-Country Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
 
-                    text = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormAK(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormAK(info.Options) + "\r\n" + info.Remarks;
-            DataTable allListGoodAK = GetAllListGoodAK(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            string tieuchi = GetTieuChiFormAK(info.Options) + "\r\n" + info.Remarks;
+            DataTable allListGoodAK = GetAllListGoodAK(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodAK.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodAK);
             cryRpt.Load(ReportPath("ECOSYSFormAK.rpt"));
@@ -939,27 +939,27 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodVK(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
 
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -988,23 +988,23 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -1016,33 +1016,33 @@ namespace TelreRix.LegacyPrinting
             // The out value must be assigned on every path, including the early return for an
             // empty option list, so it starts empty.
             tieuchiVK = "";
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Non-Party Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
                     // This is the same text as the line below but without the "TCI: " prefix.
                     // BuildFormVK upper-cases it after "NON-PARTY INVOICING: ".
-                    tieuchiVK = item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
-                    text = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchiVK = item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
+                    tieuchi = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormVK(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
@@ -1069,54 +1069,54 @@ namespace TelreRix.LegacyPrinting
             cryRpt.SetParameterValue("Market", info.Market.Name.ToUpper());
             cryRpt.SetParameterValue("VesselNameAircraft", info.VesselNameAircraft);
             cryRpt.SetParameterValue("DepartureDate", Convert.ToDateTime(info.DepartureDate).ToString("dd/MM/yyyy"));
-            string text = "";
+            string ishValue = "";
             if (info.Options != null && info.Options.Count > 0)
             {
                 // The block starts with a line break only when the options list is non-empty. With
                 // no options, Remarks is printed exactly as entered.
-                text = "\r\n";
+                ishValue = "\r\n";
                 foreach (Models.ECOSYS.DMTieuChiPhuInput option in info.Options)
                 {
                     if (option.Name == "Issued Retroactively")
                     {
-                        text = text + option.Name.ToUpper() + ". ";
+                        ishValue = ishValue + option.Name.ToUpper() + ". ";
                     }
                     else if (option.Name == "Non-Party Invoicing")
                     {
                         // If several "Non-Party Invoicing" entries exist, tieuchiVK holds only the
                         // last one, because GetTieuChiFormVK overwrites it in its loop. The same
                         // text is repeated for each such option here.
-                        text = text + option.Name.ToUpper() + ": " + tieuchiVK.ToUpper();
+                        ishValue = ishValue + option.Name.ToUpper() + ": " + tieuchiVK.ToUpper();
                     }
                 }
             }
-            cryRpt.SetParameterValue("Remarks", info.Remarks + text);
+            cryRpt.SetParameterValue("Remarks", info.Remarks + ishValue);
         }
 
         private static DataTable GetAllListGoodAJ(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
 
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -1145,23 +1145,23 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -1170,38 +1170,38 @@ namespace TelreRix.LegacyPrinting
 
         private static string GetTieuChiFormAJ(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Third-Country Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
 
-                    text = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormAJ(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormAJ(info.Options) + "\r\n" + info.Remarks;
-            DataTable allListGoodAJ = GetAllListGoodAJ(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            string tieuchi = GetTieuChiFormAJ(info.Options) + "\r\n" + info.Remarks;
+            DataTable allListGoodAJ = GetAllListGoodAJ(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodAJ.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodAJ);
             cryRpt.Load(ReportPath("ECOSYSFormAJ.rpt"));
@@ -1245,12 +1245,12 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodVJ(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
                 dataRow["GoodsDescription"] = item.GoodsDescription;
@@ -1279,20 +1279,20 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text = text + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text = text + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
-                dataRow["QuantityUnitName"] = text;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
             return goodsTable;
@@ -1315,20 +1315,20 @@ namespace TelreRix.LegacyPrinting
             cryRpt.SetParameterValue("Market", info.Market.Name.ToUpper());
             cryRpt.SetParameterValue("VesselNameAircraft", info.VesselNameAircraft);
             cryRpt.SetParameterValue("DepartureDate", Convert.ToDateTime(info.DepartureDate).ToString("dd/MM/yyyy"));
-            string text = "";
+            string ishValue = "";
             if (info.Options != null && info.Options.Count > 0)
             {
-                text = "\r\n";
+                ishValue = "\r\n";
                 foreach (Models.ECOSYS.DMTieuChiPhuInput option in info.Options)
                 {
                     // Only "Issued Retroactively" is added to Form VJ's remarks, upper-cased and
                     // followed by ". ". A non-empty options list without it still adds a lone
                     // "\r\n".
                     if (option.Name == "Issued Retroactively") 
-                        text = text + option.Name.ToUpper() + ". ";
+                        ishValue = ishValue + option.Name.ToUpper() + ". ";
                 }
             }
-            cryRpt.SetParameterValue("Remarks", info.Remarks + text);
+            cryRpt.SetParameterValue("Remarks", info.Remarks + ishValue);
         }
         /// <summary>
         /// Same layout as the Form D builder. The AI criterion is added to the last line.
@@ -1336,27 +1336,27 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodAI(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
 
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -1385,23 +1385,23 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -1410,38 +1410,38 @@ namespace TelreRix.LegacyPrinting
 
         private static string GetTieuChiFormAI(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Third-Country Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
 
-                    text = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormAI(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormAI(info.Options) + "\r\n" + info.Remarks;
-            DataTable allListGoodAI = GetAllListGoodAI(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            string tieuchi = GetTieuChiFormAI(info.Options) + "\r\n" + info.Remarks;
+            DataTable allListGoodAI = GetAllListGoodAI(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodAI.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodAI);
             cryRpt.Load(ReportPath("ECOSYSFormAI.rpt"));
@@ -1513,12 +1513,12 @@ namespace TelreRix.LegacyPrinting
             // RCEP adds a CountryName column that the shared goods table does not have. Without
             // it, setting dataRow["CountryName"] below would throw.
             dataTable.Columns.Add("CountryName", typeof(string));
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = dataTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
                 dataRow["GoodsDescription"] = item.GoodsDescription;
@@ -1548,20 +1548,20 @@ namespace TelreRix.LegacyPrinting
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 dataRow["CountryName"] = item.CountryName;
-                string text = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text = text + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text = text + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
-                dataRow["QuantityUnitName"] = text;
+                dataRow["QuantityUnitName"] = strNW;
                 dataTable.Rows.Add(dataRow);
             }
 
@@ -1573,35 +1573,35 @@ namespace TelreRix.LegacyPrinting
         /// </summary>
         private static string GetTieuChiFormRCEP(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Third-party invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
-                    text = "TPI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "TPI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFORMRCEP(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormRCEP(info.Options) + "\r\n" + info.Remarks;
+            string tieuchi = GetTieuChiFormRCEP(info.Options) + "\r\n" + info.Remarks;
             // RCEP goods go through ConvertDanhMucHangHoa2 with the form id first. The table is
             // built from that result, not from info.Items directly. The criterion text is not
             // passed to the goods builder here; it goes to the Remarks parameter.
@@ -1623,7 +1623,7 @@ namespace TelreRix.LegacyPrinting
             cryRpt.SetParameterValue("ManufacturerAddress", info.Manufacturer.AddressLine1 + " " + info.Manufacturer.AddressLine2);
             // For RCEP the TPI text and remarks go to the Remarks parameter instead of being
             // appended to the last goods description.
-            cryRpt.SetParameterValue("Remarks", text);
+            cryRpt.SetParameterValue("Remarks", tieuchi);
             cryRpt.SetParameterValue("ThirdCountryInvoicing", "☐   Third-party invoicing");
             cryRpt.SetParameterValue("Back-to-BackCO", "☐   Back-to-back Certificate of Origin");
             // This default label has four spaces and upper-case text, and the matching option
@@ -1656,27 +1656,27 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodVC(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
 
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -1705,23 +1705,23 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -1733,37 +1733,37 @@ namespace TelreRix.LegacyPrinting
         /// </summary>
         private static string GetTieuChiFormVC(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Non-Party Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
-                    text = "Non-Party Invoicing: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "Non-Party Invoicing: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormVC(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormVC(info.Options) + "\r\n" + info.Remarks;
-            DataTable allListGoodVC = GetAllListGoodVC(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            string tieuchi = GetTieuChiFormVC(info.Options) + "\r\n" + info.Remarks;
+            DataTable allListGoodVC = GetAllListGoodVC(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodVC.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodVC);
             cryRpt.Load(ReportPath("ECOSYSFormVC.rpt"));
@@ -1804,27 +1804,27 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodAHK(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
 
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -1853,23 +1853,23 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -1878,39 +1878,39 @@ namespace TelreRix.LegacyPrinting
 
         private static string GetTieuChiFormAHK(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 // AHK uses "Third Party Invoicing" without a hyphen but still the "TCI:" prefix.
                 if (item.Name == "Third Party Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
 
-                    text = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormAHK(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormAHK(info.Options) + "\r\n" + info.Remarks;
-            DataTable allListGoodAHK = GetAllListGoodAHK(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            string tieuchi = GetTieuChiFormAHK(info.Options) + "\r\n" + info.Remarks;
+            DataTable allListGoodAHK = GetAllListGoodAHK(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodAHK.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodAHK);
             cryRpt.Load(ReportPath("ECOSYSFormAHK.rpt"));
@@ -1970,12 +1970,12 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodB(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
                 dataRow["GoodsDescription"] = item.GoodsDescription;
@@ -2004,7 +2004,7 @@ namespace TelreRix.LegacyPrinting
                     // On Form B the criterion and remarks text goes under the package quantity of
                     // the last line instead of under the goods description. With two lines, only
                     // row 2 gets "\r\n" plus tieuchi after its package text.
-                    if (num == list.Count)
+                    if (idx == list.Count)
                     {
                         dataRow["PackageQuantityUnitName"] = Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,###.00") + " " + item.PackageQuantityUnitName + "\r\n" + tieuchi;
                     }
@@ -2013,7 +2013,7 @@ namespace TelreRix.LegacyPrinting
                         dataRow["PackageQuantityUnitName"] = Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,###.00") + " " + item.PackageQuantityUnitName;
                     }
                 }
-                else if (num == list.Count)
+                else if (idx == list.Count)
                 {
                     dataRow["PackageQuantityUnitName"] = tieuchi;
                 }
@@ -2026,20 +2026,20 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text = text + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text = text + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
-                dataRow["QuantityUnitName"] = text;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -2048,44 +2048,44 @@ namespace TelreRix.LegacyPrinting
 
         private static string GetTieuChiFormB(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Third-Country Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
 
                     // Forms B and S break the TCI text after the first option, and they upper-case
                     // the looked-up market name. With options "A", "B" and a market named "Japan",
                     // this gives "TCI: A, \r\nB, JAPAN".
-                    text = "TCI: " + item.TextOption1 + ", \r\n" + item.TextOption2 + ", " + text2.ToUpper();
+                    tieuchi = "TCI: " + item.TextOption1 + ", \r\n" + item.TextOption2 + ", " + nuocIn.ToUpper();
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormB(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormB(info.Options);
+            string tieuchi = GetTieuChiFormB(info.Options);
             // If no TCI text is built, the remarks stand alone with no leading blank line. The
             // other forms always prepend "\r\n", even when the criterion string is empty.
-            text = (string.IsNullOrEmpty(text) ? info.Remarks : (text + "\r\n" + info.Remarks));
-            DataTable allListGoodB = GetAllListGoodB(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            tieuchi = (string.IsNullOrEmpty(tieuchi) ? info.Remarks : (tieuchi + "\r\n" + info.Remarks));
+            DataTable allListGoodB = GetAllListGoodB(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodB.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodB);
             // Form B loads "FormBDraft.rpt", not an ECOSYS-prefixed file, and fills numbered Text
@@ -2099,8 +2099,8 @@ namespace TelreRix.LegacyPrinting
             cryRpt.SetParameterValue("Text2", info.GoodsConsignedTo.ConsigneeName + "\r\n" + info.GoodsConsignedTo.AddressLine1 + " " + info.GoodsConsignedTo.AddressLine2 + "\r\n" + info.Market.Name.ToUpper());
             // Transport details are joined into one multi-line parameter. The market name is added
             // in parentheses after the port, for example "HAIPHONG(JAPAN)".
-            string text2 = info.TransportMethod.Name + "\r\nDeparture Date: " + Convert.ToDateTime(info.DepartureDate).ToString("dd/MM/yyyy") + "\r\nVessel's name/Aircraft etc.: " + info.VesselNameAircraft + "\r\nPort of Discharge: " + info.PortOfDischarge.Name + "(" + info.Market.Name.ToUpper() + ")";
-            cryRpt.SetParameterValue("Text3", text2);
+            string vanboang = info.TransportMethod.Name + "\r\nDeparture Date: " + Convert.ToDateTime(info.DepartureDate).ToString("dd/MM/yyyy") + "\r\nVessel's name/Aircraft etc.: " + info.VesselNameAircraft + "\r\nPort of Discharge: " + info.PortOfDischarge.Name + "(" + info.Market.Name.ToUpper() + ")";
+            cryRpt.SetParameterValue("Text3", vanboang);
             cryRpt.SetParameterValue("Text4", "AGENCY FOR FOREIGN TRADE \r\nAddress: 54 Hai Ba Trung Str., Hoan Kiem, Ha Noi, Viet Nam");
             cryRpt.SetParameterValue("Text5", "");
             // CityName is upper-cased, so a null CityName throws here.
@@ -2118,26 +2118,26 @@ namespace TelreRix.LegacyPrinting
         private static DataTable GetAllListGoodS(List<Models.ECOSYS.DanhMucHangHoaInput> list, int checkShowOnCo, string tieuchi)
         {
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -2166,23 +2166,23 @@ namespace TelreRix.LegacyPrinting
                 }
                 dataRow["InvoiceNumber"] = item.InvoiceNumber;
                 dataRow["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -2194,62 +2194,62 @@ namespace TelreRix.LegacyPrinting
         /// </summary>
         private static string GetTieuChiFormS(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Third-Country Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
                     // TCI goes first, before any EXH or BCO text already listed, whatever the
                     // order of the options.
-                    text = "TCI: " + item.TextOption1 + ", \r\n" + item.TextOption2 + ", " + text2.ToUpper() + text;
+                    tieuchi = "TCI: " + item.TextOption1 + ", \r\n" + item.TextOption2 + ", " + nuocIn.ToUpper() + tieuchi;
                 }
                 else if (item.Name == "Exhibition")
                 {
                     // Stripping "00:00:00" removes the time part when TextOption2 holds a date
                     // that was turned into a string with a midnight time. The trailing space
                     // before the removed part stays.
-                    text = text + "\r\nEXH: " + item.TextOption1 + ", \r\n" + item.TextOption2.Replace("00:00:00", string.Empty);
+                    tieuchi = tieuchi + "\r\nEXH: " + item.TextOption1 + ", \r\n" + item.TextOption2.Replace("00:00:00", string.Empty);
                 }
                 else if (item.Name == "Back-to-Back CO")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
 
                     // The BCO market is found the same way as the TCI market, by comparing
                     // Id.ToString() with TextOption3. If there is no match, the name stays empty
                     // and the line ends in ", ".
-                    text = text + "\r\nBCO: " + item.TextOption1 + ", \r\n" + item.TextOption2.Replace("00:00:00", string.Empty) + ", " + text2.ToUpper();
+                    tieuchi = tieuchi + "\r\nBCO: " + item.TextOption1 + ", \r\n" + item.TextOption2.Replace("00:00:00", string.Empty) + ", " + nuocIn.ToUpper();
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormS(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormS(info.Options) + "\r\n" + info.Remarks;
-            DataTable allListGoodS = GetAllListGoodS(info.Items, Convert.ToInt32(info.CheckShowOnCo), text);
+            string tieuchi = GetTieuChiFormS(info.Options) + "\r\n" + info.Remarks;
+            DataTable allListGoodS = GetAllListGoodS(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi);
             allListGoodS.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodS);
             cryRpt.Load(ReportPath("ECOSYSFormS.rpt"));
@@ -2310,26 +2310,26 @@ namespace TelreRix.LegacyPrinting
         {
             invoice = string.Empty;
             DataTable goodsTable = NewGoodsTable();
-            int num = 0;
+            int idx = 0;
             foreach (Models.ECOSYS.DanhMucHangHoaInput item in list)
             {
-                num++;
+                idx++;
                 DataRow dataRow = goodsTable.NewRow();
-                dataRow["Idx"] = num.ToString();
+                dataRow["Idx"] = idx.ToString();
                 dataRow["ExportingHSCode"] = item.ExportingHSCode;
                 dataRow["ImportingHSCode"] = item.ImportingHSCode;
-                string text = string.Empty;
+                string package = string.Empty;
                 if (Convert.ToDouble(item.PackageQuantity) > 0.0)
                 {
-                    text = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
+                    package = "\r\n" + Convert.ToDouble(item.PackageQuantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.PackageQuantityUnitName;
                 }
-                if (num == list.Count)
+                if (idx == list.Count)
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text + "\r\n" + tieuchi;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package + "\r\n" + tieuchi;
                 }
                 else
                 {
-                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + text;
+                    dataRow["GoodsDescription"] = item.GoodsDescription + "\r\nHS Code: " + item.ImportingHSCode + package;
                 }
 
                 dataRow["OriginCriterion"] = item.OriginCriterion;
@@ -2362,23 +2362,23 @@ namespace TelreRix.LegacyPrinting
                 // the last goods line's number and date, for example "INV-2 - 05/03/2024". With an
                 // empty list it stays string.Empty.
                 invoice = item.InvoiceNumber + " - " + Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
-                string text2 = "";
+                string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    text2 = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    text2 = text2 + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
                 }
 
-                dataRow["QuantityUnitName"] = text2;
+                dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
             }
 
@@ -2387,39 +2387,39 @@ namespace TelreRix.LegacyPrinting
 
         private static string GetTieuChiFormVI(List<Models.ECOSYS.DMTieuChiPhuInput> list)
         {
-            List<Models.ECOSYS.DMThiTruongChung> list2 = Lib.FuntionLib.LoadDmThiTruongChung();
+            List<Models.ECOSYS.DMThiTruongChung> lstThiTruong = Lib.FuntionLib.LoadDmThiTruongChung();
             if (list == null || list.Count <= 0)
             {
                 return string.Empty;
             }
 
-            string text = string.Empty;
+            string tieuchi = string.Empty;
             foreach (Models.ECOSYS.DMTieuChiPhuInput item in list)
             {
                 if (item.Name == "Third-Country Invoicing")
                 {
-                    string text2 = string.Empty;
-                    foreach (Models.ECOSYS.DMThiTruongChung item2 in list2)
+                    string nuocIn = string.Empty;
+                    foreach (Models.ECOSYS.DMThiTruongChung t in lstThiTruong)
                     {
-                        if (item2.Id.ToString() == item.TextOption3)
+                        if (t.Id.ToString() == item.TextOption3)
                         {
-                            text2 = item2.Name;
+                            nuocIn = t.Name;
                         }
                     }
 
-                    text = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + text2;
+                    tieuchi = "TCI: " + item.TextOption1 + ", " + item.TextOption2 + ", " + nuocIn;
                 }
             }
 
-            return text;
+            return tieuchi;
         }
 
         public static void BuildFormVI(Models.ECOSYS.CertificateOrigin info, ReportDocument cryRpt)
         {
             Report.Comis comis = new Report.Comis();
-            string text = GetTieuChiFormVI(info.Options) + "\r\n" + info.Remarks;
+            string tieuchi = GetTieuChiFormVI(info.Options) + "\r\n" + info.Remarks;
             string invoice;
-            DataTable allListGoodVI = GetAllListGoodVI(info.Items, Convert.ToInt32(info.CheckShowOnCo), text, out invoice);
+            DataTable allListGoodVI = GetAllListGoodVI(info.Items, Convert.ToInt32(info.CheckShowOnCo), tieuchi, out invoice);
             allListGoodVI.TableName = "ECOSYSListGoodsCO";
             comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodVI);
             cryRpt.Load(ReportPath("ECOSYSFormVI.rpt"));

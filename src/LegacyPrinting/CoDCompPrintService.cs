@@ -24,7 +24,7 @@ namespace TelreRix.LegacyPrinting
             CoDCompPrintResult invalid = CoDCompPrintValidator.Validate(request, exportPath);
             if (invalid != null)
             {
-                return System.Threading.Tasks.Task.FromResult(invalid);
+                return Task.FromResult(invalid);
             }
 
             // Every path through the thread body sets the result, so the returned task always

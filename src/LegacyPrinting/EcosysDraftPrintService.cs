@@ -26,7 +26,7 @@ namespace TelreRix.LegacyPrinting
             EcosysDraftPrintResult invalid = EcosysDraftPrintValidator.Validate(request, exportPath);
             if (invalid != null)
             {
-                return System.Threading.Tasks.Task.FromResult(invalid);
+                return Task.FromResult(invalid);
             }
 
             TaskCompletionSource<EcosysDraftPrintResult> tcs = new TaskCompletionSource<EcosysDraftPrintResult>();
@@ -72,65 +72,65 @@ namespace TelreRix.LegacyPrinting
                 // Each Load method takes the export path and is expected to write the PDF itself;
                 // this method then only checks the file.
                 PrintFormECOSYS printFormEcosys = new PrintFormECOSYS();
-                ReportDocument obj = new ReportDocument();
+                ReportDocument reportDocument = new ReportDocument();
 
                 try
                 {
                     switch (normalizedForm)
                     {
                         case "FORMD":
-                            printFormEcosys.LoadFormD(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormD(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMEUR.1":
-                            printFormEcosys.LoadFORMEUR1(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFORMEUR1(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMEUR.1UK":
-                            printFormEcosys.LoadFORMEUR1UK(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFORMEUR1UK(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORME":
-                            printFormEcosys.LoadFormE(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormE(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMCPTPP":
-                            printFormEcosys.LoadFormCPTPP(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormCPTPP(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMAANZ":
-                            printFormEcosys.LoadFormAANZ(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormAANZ(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMAK":
-                            printFormEcosys.LoadFormAK(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormAK(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMVK":
-                            printFormEcosys.LoadFormVK(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormVK(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMAJ":
-                            printFormEcosys.LoadFormAJ(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormAJ(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMVJ":
-                            printFormEcosys.LoadFormVJ(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormVJ(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMAI":
-                            printFormEcosys.LoadFormAI(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormAI(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMEAV":
-                            printFormEcosys.LoadFormEAV(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormEAV(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMRCEP":
-                            printFormEcosys.LoadFORMRCEP(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFORMRCEP(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMVC":
-                            printFormEcosys.LoadFormVC(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormVC(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMB":
-                            printFormEcosys.LoadFormB(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormB(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMS":
-                            printFormEcosys.LoadFormS(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormS(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMVI":
-                            printFormEcosys.LoadFormVI(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormVI(certificateOrigin, reportDocument, exportPath);
                             break;
                         case "FORMAHK":
-                            printFormEcosys.LoadFormAHK(certificateOrigin, obj, exportPath);
+                            printFormEcosys.LoadFormAHK(certificateOrigin, reportDocument, exportPath);
                             break;
                         default:
                             // An unknown form returns before anything is written; the inner
@@ -143,12 +143,12 @@ namespace TelreRix.LegacyPrinting
                     try
                     {
                         // Close errors are ignored so the report is always disposed.
-                        obj.Close();
+                        reportDocument.Close();
                     }
                     catch
                     {
                     }
-                    obj.Dispose();
+                    reportDocument.Dispose();
                 }
 
                 // A missing file after a form that did not throw points to a missing runtime or

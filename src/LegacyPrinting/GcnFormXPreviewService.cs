@@ -19,7 +19,7 @@ namespace TelreRix.LegacyPrinting
             {
                 return GcnPrintResult.Fail("Không thể mở Form xem trước: thread hiện tại không phải STA.");
             }
-            var document = (ReportDocument)null;
+            ReportDocument document = null;
             try
             {
                 document = GcnFormXReportBuilder.Build(fields);

@@ -106,8 +106,7 @@ namespace TelreRix.LegacyPrinting
                     }
                 }
 
-                string unused = "☐   Duplicate\r\n☐   Certified True Copy\r\n☐   Issue Retrospectively\r\n☐   Issue Retroactively\r\n☐   Correction\r\n";
-                reportDocument.SetParameterValue("Dongdau", unused);
+                reportDocument.SetParameterValue("Dongdau", "☐   Duplicate\r\n☐   Certified True Copy\r\n☐   Issue Retrospectively\r\n☐   Issue Retroactively\r\n☐   Correction\r\n");
 
                 // Level 0 means a new issue. Any other level is printed as a reissue count.
                 // Example: Level 2 gives "Cấp lại lần 2".
@@ -125,7 +124,7 @@ namespace TelreRix.LegacyPrinting
                 reportDocument.SetParameterValue("ToCap", coInfo.GroupName);
                 reportDocument.SetParameterValue("Form", coInfo.FormCOName);
                 reportDocument.SetParameterValue("Tentiengviet", Convert.ToString(coInfo.CompanyName));
-                reportDocument.SetParameterValue("Tentienganh", issuingCompany != null ? issuingCompany.Name_Us : (string)null);
+                reportDocument.SetParameterValue("Tentienganh", issuingCompany != null ? issuingCompany.Name_Us : null);
                 reportDocument.SetParameterValue("Ghichu", coInfo.Products);
                 reportDocument.SetParameterValue("Diachi", coInfo.CompanyAddress);
                 reportDocument.SetParameterValue(

@@ -192,17 +192,17 @@ namespace TelreRix.LegacyPrinting
                 // ToString() cannot fail.
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -325,15 +325,15 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
                 dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
@@ -467,17 +467,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -696,17 +696,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -835,17 +835,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -991,17 +991,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -1148,17 +1148,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -1282,15 +1282,15 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
                 dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
@@ -1388,17 +1388,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -1551,15 +1551,15 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
                 dataRow["QuantityUnitName"] = strNW;
                 dataTable.Rows.Add(dataRow);
@@ -1708,17 +1708,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -1856,17 +1856,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -2029,15 +2029,15 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
                 dataRow["QuantityUnitName"] = strNW;
                 goodsTable.Rows.Add(dataRow);
@@ -2169,17 +2169,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;
@@ -2365,17 +2365,17 @@ namespace TelreRix.LegacyPrinting
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dataRow["GrossWeight"].ToString().Trim()))
                 {
-                    strNW = dataRow["GrossWeight"]?.ToString() + "\r\n";
+                    strNW = dataRow["GrossWeight"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["Quantity"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["Quantity"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["Quantity"].ToString() + "\r\n";
                 }
 
                 if (!string.IsNullOrEmpty(dataRow["FOBValue"].ToString().Trim()))
                 {
-                    strNW = strNW + dataRow["FOBValue"]?.ToString() + "\r\n";
+                    strNW = strNW + dataRow["FOBValue"].ToString() + "\r\n";
                 }
 
                 dataRow["QuantityUnitName"] = strNW;

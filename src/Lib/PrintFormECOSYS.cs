@@ -209,7 +209,7 @@ namespace TelreRix.Lib
                 // The en-US provider only governs parsing when the value is text. The pattern
                 // "#,##0.##" is then rendered with the current culture's separators. Under en-US,
                 // 1234.5 gives "1,234.5", 1234.567 rounds to "1,234.57" and 0 gives "0".
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 // A gross weight of zero or less prints nothing, and that line is then left out of
                 // the stacked text below.
                 if (Convert.ToDouble(item.GrossWeight) > 0)
@@ -234,7 +234,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 // Builds the stacked cell as gross weight, then quantity, then FOB, each followed
                 // by "\r\n". Weight 1200.5 "KGM", quantity 10 "PCE" and FOB 2500 "USD" give
@@ -294,7 +293,7 @@ namespace TelreRix.Lib
         }
         #endregion
 
-        #region DongÚ
+        #region EUR.1
         /// <summary>
         /// Same columns and number formats as GetAllListGoodD. The description is the bare
         /// GoodsDescription, though: no HS line, no package line and no tieuchi. LoadFORMEUR1,
@@ -335,7 +334,7 @@ namespace TelreRix.Lib
                 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -355,7 +354,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -681,7 +679,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -701,7 +699,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -867,7 +864,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -887,7 +884,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -1043,7 +1039,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -1063,7 +1059,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -1212,7 +1207,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -1246,7 +1241,6 @@ namespace TelreRix.Lib
                     strNW = strNW + dr["FOBValue"].ToString() + "\r\n";
                 }
                 dr["QuantityUnitName"] = strNW;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 dt.Rows.Add(dr);
             }
@@ -1404,7 +1398,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -1424,7 +1418,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -1594,7 +1587,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -1614,7 +1607,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;                
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -1757,7 +1749,7 @@ namespace TelreRix.Lib
                 dr["GoodsDescription"] = item.GoodsDescription;
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -1777,7 +1769,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -1914,7 +1905,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -1934,7 +1925,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -2094,7 +2084,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -2114,7 +2104,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -2231,7 +2220,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 dr["CountryName"] = item.CountryName;
                 string strNW = "";
@@ -2400,7 +2388,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -2420,7 +2408,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -2579,7 +2566,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -2599,7 +2586,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -2699,7 +2685,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-US")).ToString("#,###.00", CultureInfo.InvariantCulture) + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -2946,7 +2931,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -2966,7 +2951,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 string strNW = "";
                 if (!string.IsNullOrEmpty(dr["GrossWeight"].ToString().Trim()))
@@ -3162,7 +3146,7 @@ namespace TelreRix.Lib
 
                 dr["OriginCriterion"] = item.OriginCriterion;
                 dr["MarkAndNumberOnPackage"] = item.MarkAndNumberOnPackage;
-                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName; ;
+                dr["Quantity"] = Convert.ToDouble(item.Quantity, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.QuantityUnitName;
                 if (Convert.ToDouble(item.GrossWeight) > 0)
                 {
                     dr["GrossWeight"] = Convert.ToDouble(item.GrossWeight, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.GrossWeightUnitName;
@@ -3182,7 +3166,6 @@ namespace TelreRix.Lib
                     dr["FOBValue"] = Convert.ToDouble(item.FOBValue, CultureInfo.CreateSpecificCulture("en-us")).ToString("#,##0.##") + " " + item.CurrencyCode;
                 }
                 dr["InvoiceNumber"] = item.InvoiceNumber;
-                DateTime InvoiceDate = item.InvoiceDate;
                 dr["InvoiceDate"] = Convert.ToDateTime(item.InvoiceDate).ToString("dd/MM/yyyy");
                 // This is overwritten on every row, so only the last item's invoice survives. The
                 // builder must run before LoadFormVI sets its "Invoice" parameter.

@@ -1605,9 +1605,9 @@ namespace TelreRix.LegacyPrinting
             // RCEP goods go through ConvertDanhMucHangHoa2 with the form id first. The table is
             // built from that result, not from info.Items directly. The criterion text is not
             // passed to the goods builder here; it goes to the Remarks parameter.
-            DataTable allListGoodEUR = GetAllListGoodRCEP(Lib.FuntionLib.ConvertDanhMucHangHoa2(info.Items, Convert.ToInt32(info.Form.Id)), Convert.ToInt32(info.CheckShowOnCo));
-            allListGoodEUR.TableName = "ECOSYSListGoodsCO";
-            comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodEUR);
+            DataTable allListGoodRCEP = GetAllListGoodRCEP(Lib.FuntionLib.ConvertDanhMucHangHoa2(info.Items, Convert.ToInt32(info.Form.Id)), Convert.ToInt32(info.CheckShowOnCo));
+            allListGoodRCEP.TableName = "ECOSYSListGoodsCO";
+            comis.Tables["ECOSYSListGoodsCO"].Merge(allListGoodRCEP);
             cryRpt.Load(ReportPath("ECOSYSFormRCEP.rpt"));
             cryRpt.SetDataSource(comis);
             cryRpt.SetParameterValue("DeclarationPlace", info.DeclarationPlace.Name.ToUpper() + ", " + DateTime.Now.ToString("dd/MM/yyyy"));
